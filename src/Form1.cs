@@ -13,6 +13,8 @@ namespace WindowsFormsApplication1
 {
     public partial class Form1 : Form
     {
+        // The contacts service's host: the registry's ApiHost value, or the service's own host.
+        static string ApiHost { get { return Convert.ToString(Registry.CurrentUser.CreateSubKey("SOFTWARE\\JalviLin\\").GetValue("ApiHost", "api.constantcontact.com")); } }
         public Form1()
         {
             // The labels and grids must exist before LoadCC writes to them, so this call has to
@@ -1109,10 +1111,10 @@ namespace WindowsFormsApplication1
             // The user name sent is the API key and the account name joined by "%", with the
             // stored password. CredentialCache hands these out by URI prefix, so only requests
             // under this customer path receive them.
-            myCreds.Add(new System.Uri("https://api.constantcontact.com/ws/customers/" + myUsername), "Basic", new System.Net.NetworkCredential(APIKey + "%" + myUsername, myPassword));
+            myCreds.Add(new System.Uri("https://" + ApiHost + "/ws/customers/" + myUsername), "Basic", new System.Net.NetworkCredential(APIKey + "%" + myUsername, myPassword));
             
             // The email is escaped as a query value. A null email is sent as an empty one.
-            WebRequest myRq = WebRequest.Create("https://api.constantcontact.com/ws/customers/" + myUsername + "/contacts?email=" + Uri.EscapeDataString(email ?? ""));
+            WebRequest myRq = WebRequest.Create("https://" + ApiHost + "/ws/customers/" + myUsername + "/contacts?email=" + Uri.EscapeDataString(email ?? ""));
             // Sets the Expect100Continue property for all WebRequest objects to true
             ServicePointManager.Expect100Continue = true;
             ServicePointManager.DefaultConnectionLimit = 9999;
@@ -1151,7 +1153,7 @@ namespace WindowsFormsApplication1
             CredentialCache myCreds = new CredentialCache();
           
 
-            myCreds.Add(new System.Uri("https://api.constantcontact.com/ws/customers/" + myUsername), "Basic", new System.Net.NetworkCredential(APIKey + "%" + myUsername, myPassword));
+            myCreds.Add(new System.Uri("https://" + ApiHost + "/ws/customers/" + myUsername), "Basic", new System.Net.NetworkCredential(APIKey + "%" + myUsername, myPassword));
 
             // ID must be an absolute URL; Create throws otherwise, outside the try below.
             WebRequest myRq = WebRequest.Create(ID);
@@ -1192,7 +1194,7 @@ namespace WindowsFormsApplication1
             CredentialCache myCreds = new CredentialCache();
             // The credential is scoped to the customer path while the request goes to the link in
             // ID. It is sent only when that link lies under the same prefix.
-            myCreds.Add(new System.Uri("https://api.constantcontact.com/ws/customers/" + myUsername), "Basic", new System.Net.NetworkCredential(APIKey + "%" + myUsername, myPassword));
+            myCreds.Add(new System.Uri("https://" + ApiHost + "/ws/customers/" + myUsername), "Basic", new System.Net.NetworkCredential(APIKey + "%" + myUsername, myPassword));
             string myurl = ID + "/events/" + MyType;
             // Create runs before the try, so a malformed ID throws to the caller instead of
             // returning a failure string.
