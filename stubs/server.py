@@ -29,8 +29,10 @@ LOCK = threading.Lock()
 def make_cert():
     if not os.path.exists(CERT):
         subprocess.run(["openssl", "req", "-x509", "-newkey", "rsa:2048", "-nodes", "-days", "3650",
-                        "-subj", "/CN=localhost", "-addext", "subjectAltName=DNS:localhost",
-                        "-addext", "basicConstraints=critical,CA:TRUE",
+                        # A subject of its own, as Mono's user store files certificates by
+                        # subject and would drop an earlier one's replacement.
+                        "-subj", "/CN=localhost/O=stand-in " + os.urandom(4).hex(),
+                        "-addext", "subjectAltName=DNS:localhost", "-addext", "basicConstraints=critical,CA:TRUE",
                         "-keyout", KEY, "-out", CERT], check=True, capture_output=True)
 
 
