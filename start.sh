@@ -1,6 +1,6 @@
 #!/bin/bash
 # Starts the program with one contact: ./start.sh [first last email city state company phone]
-# It first starts the contacts service's stand-in (stubs/server.py) on $STUB_PORT (default 8443)
+# It first starts the services' stand-in (stubs/server.py) on $STUB_PORT (default 8443)
 # if it isn't running, trusts its certificate and writes the registry settings that point at it.
 set -e
 cd "$(dirname "$0")"
@@ -14,7 +14,9 @@ python3 - "$port" <<'PY'
 import json, os, sys
 from xml.sax.saxutils import escape, quoteattr
 account = json.load(open("stubs/data.json"))["account"]
-values = {"SiteID": account["user"], "PWD": account["password"], "ApiHost": "localhost:" + sys.argv[1]}
+host = "localhost:" + sys.argv[1]
+values = {"SiteID": account["user"], "PWD": account["password"], "MLID": account["mlid"], "FieldID": "30",
+          "ApiHost": host, "WebSite": host}
 key = os.path.expanduser("~/.mono/registry/CurrentUser/software/jalvilin")
 os.makedirs(key, exist_ok=True)
 with open(os.path.join(key, "values.xml"), "w") as f:

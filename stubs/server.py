@@ -1,6 +1,7 @@
 #!/usr/bin/env python3
 """Stand-in for the online contacts service that Form1 reads (the contact by email, the contact by
-its link, and its sends, opens, clicks and forwards), served over its data file.
+its link, and its sends, opens, clicks and forwards) and for the list service that its Update_Click
+posts a contact's update to, both served over one data file.
 
     python3 stubs/server.py PORT [DATA_FILE]     (DATA_FILE defaults to stubs/data.json)
 
@@ -15,6 +16,7 @@ import ssl
 import subprocess
 import sys
 import threading
+import xml.etree.ElementTree as ElementTree
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import parse_qs
 from xml.sax.saxutils import escape
@@ -54,6 +56,31 @@ def event_entry(event):
 
 def feed(entries):
     return "<feed>" + "".join(entries) + "</feed>"
+
+
+def update(data, form):
+    """Applies a list service update to data; returns the reason it is refused, or None."""
+    if form.get("type") != ["record"] or form.get("activity") != ["update"]:
+        return "unsupported activity"
+    dataset = ElementTree.fromstring(form["input"][0])
+    values = {(item.get("type"), item.get("id")): item.text or "" for item in dataset.iter("DATA")}
+    account = data["account"]
+    if dataset.findtext("SITE_ID") != account["user"]:
+        return "wrong site"
+    if dataset.findtext("MLID") != account["mlid"]:
+        return "wrong list"
+    if values.get(("extra", "password")) != account["password"]:
+        return "wrong password"
+    email = values.get(("email", None), "").lower()
+    contact = next((c for c in data["contacts"] if c["email"].lower() == email), None)
+    if contact is None:
+        return "unknown email"
+    for (kind, key), value in values.items():
+        if kind == "demographic":
+            contact["demographics"][key] = value
+    if ("extra", "state") in values:
+        contact["status"] = values[("extra", "state")]
+    return None
 
 
 class Handler(BaseHTTPRequestHandler):
@@ -98,6 +125,19 @@ class Handler(BaseHTTPRequestHandler):
         if contact and match.group(2) in EVENT_KINDS:
             return self.answer(200, feed(event_entry(e) for e in contact["events"][match.group(2)]))
         self.answer(404)
+
+    def do_POST(self):
+        body = self.rfile.read(int(self.headers.get("Content-Length", 0))).decode("utf-8")
+        if self.path != "/API/mailing_list.html":
+            return self.answer(404)
+        with LOCK:
+            data = self.load()
+            error = update(data, parse_qs(body))
+            if error is None:
+                with open(self.server.data_file, "w", encoding="utf-8") as f:
+                    json.dump(data, f, indent=2)
+        result = element("TYPE", "success") if error is None else element("TYPE", "error") + element("DATA", error)
+        self.answer(200, "<DATASET>" + result + "</DATASET>")
 
 
 def main():

@@ -54,6 +54,33 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void UpdateStoresTheLabelsInTheListService()
+        {
+            string[] args = Environment.GetCommandLineArgs();
+            var form = new Form1();
+            Field<Label>(form, "lblFirstName").Text = "Annabel";
+            Field<Label>(form, "lblStatus").Text = "Unconfirmed";
+            Field<TextBox>(form, "lblSegment").Text = "Wholesale";
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(open => !(open is Form1)).ToList())
+                    box.Close();
+            };
+            closer.Start();
+
+            typeof(Form1).GetMethod("Update_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+
+            closer.Stop();
+            form.Dispose();
+            var contact = stub.Contact(args[3]);
+            var demographics = (Dictionary<string, object>)contact["demographics"];
+            Assert.Equal(new object[] { "Annabel", args[2], args[6], "Wholesale" },
+                new[] { "1", "2", "14", StubService.FieldID }.Select(id => demographics[id]));
+            Assert.Equal("Unconfirmed", contact["status"]);
+        }
+
+        [Fact]
         public void UserInfoFetchesTheContactAtItsLink()
         {
             var account = stub.Account;

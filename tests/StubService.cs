@@ -11,7 +11,7 @@ using Microsoft.Win32;
 namespace WindowsFormsApplication1.Tests
 {
     /// <summary>
-    /// Runs the contacts service's stand-in (stubs/server.py) on a free port over a copy of its
+    /// Runs the services' stand-in (stubs/server.py) on a free port over a copy of its
     /// data, trusts its certificate and writes the registry settings that point Form1 at it.
     /// </summary>
     public sealed class StubService : IDisposable
@@ -20,6 +20,7 @@ namespace WindowsFormsApplication1.Tests
         readonly Process server;
         public readonly string DataFile = Path.GetTempFileName();
         public readonly int Port;
+        public const string FieldID = "30";
 
         public StubService()
         {
@@ -36,7 +37,10 @@ namespace WindowsFormsApplication1.Tests
             RegistryKey reg = Registry.CurrentUser.CreateSubKey("SOFTWARE\\JalviLin\\");
             reg.SetValue("SiteID", account["user"]);
             reg.SetValue("PWD", account["password"]);
+            reg.SetValue("MLID", account["mlid"]);
+            reg.SetValue("FieldID", FieldID);
             reg.SetValue("ApiHost", "localhost:" + Port);
+            reg.SetValue("WebSite", "localhost:" + Port);
             reg.Close();
         }
 
