@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using System.Net;
+using System.Security;
 using System.Text;
 using System.Xml;
 using System.Data;
@@ -14,7 +15,7 @@ namespace WindowsFormsApplication1
     public partial class Form1 : Form
     {
         // The contacts service's host: the registry's ApiHost value, or the service's own host.
-        static string ApiHost { get { return Convert.ToString(Registry.CurrentUser.CreateSubKey("SOFTWARE\\JalviLin\\").GetValue("ApiHost", "api.constantcontact.com")); } }
+        static string ApiHost { get { using (RegistryKey reg = Registry.CurrentUser.CreateSubKey("SOFTWARE\\JalviLin\\")) return Convert.ToString(reg.GetValue("ApiHost", "api.constantcontact.com")); } }
         public Form1()
         {
             // The labels and grids must exist before LoadCC writes to them, so this call has to
@@ -213,12 +214,9 @@ namespace WindowsFormsApplication1
                 string State = arguments[5];
                 string Company = arguments[6];
                 string Phone = arguments[7];
-                // This fixed address replaces the launch email, so the stats shown are always for
-                // it.
-                email = "jdoe2@mail.example";
-                // The whole XML request is URL-encoded once as the "input" form value. The values
-                // are inserted into the XML as they are.
-                string postData = "type=record&activity=query-stats&input=" + HttpUtility.UrlEncode("<DATASET><SITE_ID>" + SiteID + "</SITE_ID><MLID>" + MLID + "</MLID><DATA type=\"email\">" + email + "</DATA><DATA type=\"extra\" id=\"password\">" + PWD + "</DATA></DATASET>");
+                // The whole XML request is URL-encoded once as the "input" form value. The email
+                // is escaped for XML.
+                string postData = "type=record&activity=query-stats&input=" + HttpUtility.UrlEncode("<DATASET><SITE_ID>" + SiteID + "</SITE_ID><MLID>" + MLID + "</MLID><DATA type=\"email\">" + SecurityElement.Escape(email) + "</DATA><DATA type=\"extra\" id=\"password\">" + PWD + "</DATA></DATASET>");
 
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://" + WebSite + "/API/mailing_list.html");
                 request.Method = "POST"; request.UserAgent = "IE6.0"; request.ContentType = "application/x-www-form-urlencoded"; request.ContentLength = postData.Length;
@@ -226,6 +224,7 @@ namespace WindowsFormsApplication1
                 request.Timeout = 60000;
                 StreamReader sRead = new StreamReader(request.GetResponse().GetResponseStream());
                 responseBody = sRead.ReadToEnd();
+                sRead.Close();
                 DataSet resultDataSet = new DataSet();
                 StringReader xmlSR = new StringReader(responseBody);
                 resultDataSet.GetXml();
@@ -347,9 +346,7 @@ namespace WindowsFormsApplication1
                             {
                                 myrow2["Email"] = MyListData1[i].Row[2] + "";
                                 // The row is added when the subject arrives. A later "frequency"
-                                // in the same group tries to add the same DataRow again, which
-                                // throws; the catch then shows the message and stops the loop. Any
-                                // later sent groups are not read.
+                                // in the same group adds it only if it is not in the table yet.
                                 mytable2.Rows.Add(myrow2);
                             }
                             else
@@ -363,7 +360,7 @@ namespace WindowsFormsApplication1
                                     {
                                         try
                                         {
-                                            mytable2.Rows.Add(myrow2);
+                                            if (myrow2.RowState == DataRowState.Detached) mytable2.Rows.Add(myrow2);
                                         }
                                         catch (Exception ex)
                                         {
@@ -407,6 +404,7 @@ namespace WindowsFormsApplication1
                 request.Timeout = 60000;
                 StreamReader sRead = new StreamReader(request.GetResponse().GetResponseStream());
                 string responseBody = sRead.ReadToEnd();
+                sRead.Close();
                 DataSet resultDataSet = new DataSet();
 
                 StringReader xmlSR = new StringReader(responseBody);
@@ -476,6 +474,7 @@ namespace WindowsFormsApplication1
                 request.Timeout = 60000;
                 StreamReader sRead = new StreamReader(request.GetResponse().GetResponseStream());
                 string responseBody = sRead.ReadToEnd();
+                sRead.Close();
                 DataSet resultDataSet = new DataSet();
 
                 StringReader xmlSR = new StringReader(responseBody);
@@ -551,6 +550,7 @@ namespace WindowsFormsApplication1
                 request.Timeout = 60000;
                 StreamReader sRead = new StreamReader(request.GetResponse().GetResponseStream());
                 string responseBody = sRead.ReadToEnd();
+                sRead.Close();
                 DataSet resultDataSet = new DataSet();
 
                 StringReader xmlSR = new StringReader(responseBody);
@@ -580,8 +580,8 @@ namespace WindowsFormsApplication1
                             if (MyListData1[i]["type"] + "" == "subject")
                             {
                                 myrow["Email"] = MyListData1[i].Row[2] + "";
-                                // Same add-on-subject rule as in loadall. A second add of the same
-                                // row on "frequency" throws, and the loop ends there.
+                                // Same add-on-subject rule as in loadall. "frequency" adds the row
+                                // only if the subject has not.
                                 mytable.Rows.Add(myrow);
                             }
                             else
@@ -595,7 +595,7 @@ namespace WindowsFormsApplication1
                                     {
                                         try
                                         {
-                                            mytable.Rows.Add(myrow);
+                                            if (myrow.RowState == DataRowState.Detached) mytable.Rows.Add(myrow);
                                         }
                                         catch (Exception ex)
                                         {
@@ -659,8 +659,9 @@ namespace WindowsFormsApplication1
                 lblPhone.Text = Phone;
 
                 // The query is by the email passed at launch. The labels are filled from the
-                // arguments first, so they show something even if the lookup fails.
-                string postData = "type=record&activity=query-data&input=" + HttpUtility.UrlEncode("<DATASET><SITE_ID>" + SiteID + "</SITE_ID><MLID>" + MLID + "</MLID><DATA type=\"email\">" + email + "</DATA><DATA type=\"extra\" id=\"password\">" + PWD + "</DATA></DATASET>");
+                // arguments first, so they show something even if the lookup fails. The email is
+                // escaped for XML.
+                string postData = "type=record&activity=query-data&input=" + HttpUtility.UrlEncode("<DATASET><SITE_ID>" + SiteID + "</SITE_ID><MLID>" + MLID + "</MLID><DATA type=\"email\">" + SecurityElement.Escape(email) + "</DATA><DATA type=\"extra\" id=\"password\">" + PWD + "</DATA></DATASET>");
 
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://" + WebSite + "/API/mailing_list.html");
                 request.Method = "POST"; request.UserAgent = "IE6.0"; request.ContentType = "application/x-www-form-urlencoded"; request.ContentLength = postData.Length;
@@ -668,6 +669,7 @@ namespace WindowsFormsApplication1
                 request.Timeout = 60000;
                 StreamReader sRead = new StreamReader(request.GetResponse().GetResponseStream());
                 responseBody = sRead.ReadToEnd();
+                sRead.Close();
                 DataSet resultDataSet = new DataSet();
                 StringReader xmlSR = new StringReader(responseBody);
                 resultDataSet.GetXml();
@@ -677,11 +679,11 @@ namespace WindowsFormsApplication1
 
 
                 DataTable mytable = new DataTable();
-                // An empty DATA table means the contact was not found on the list. The window
-                // closes after the message in either branch.
+                // An empty DATA table means the contact was not found on the list. Yes opens the
+                // add-contact form; the window closes after the message in either branch.
                 if (MyListData1.Count == 0)
                 {
-                    DialogResult result1 = MessageBox.Show("Contact Email was not found in Constant COntact.", "JalviLin", MessageBoxButtons.OK);
+                    DialogResult result1 = MessageBox.Show("Contact Email was not found in Constant COntact. Add it?", "JalviLin", MessageBoxButtons.YesNo);
                     if (result1 == DialogResult.Yes)
                     {
                         Hide();
@@ -770,6 +772,9 @@ namespace WindowsFormsApplication1
 
 
                 DataTable mytable = new DataTable();
+                mytable.Columns.Add("Email");
+                mytable.Columns.Add("Date");
+                mytable.Columns.Add("Open");
                 DataRow myrow = mytable.NewRow();
 
                 for (int i = 0; i < MyListData1.Count; i++)
@@ -806,9 +811,6 @@ namespace WindowsFormsApplication1
                                 {
                                     if (MyListData1[i]["type"] + "" == "frequency")
                                     {
-                                        // This table has no columns, so assigning "Email", "Date"
-                                        // or "Open" throws. The outer catch then shows the
-                                        // message.
                                         myrow["Open"] = MyListData1[i].Row[2] + "";
 
                                         try
@@ -884,6 +886,7 @@ namespace WindowsFormsApplication1
             RegistryKey reg = Registry.CurrentUser.CreateSubKey("SOFTWARE\\JalviLin\\");
             string mUser = Convert.ToString(reg.GetValue("SiteID"));
             string mPass = Convert.ToString(reg.GetValue("PWD"));
+            reg.Close();
             // "4" stands in for a contact link here, so getDetails builds "4/events/test". The
             // result shown is whatever text getDetails returns, including its failure strings.
             string result = getDetails(MyKey, mUser, mPass, "4", "test");
@@ -938,12 +941,18 @@ namespace WindowsFormsApplication1
            
             string username = Convert.ToString(reg.GetValue("SiteID"));
             string password = Convert.ToString(reg.GetValue("PWD"));
+            reg.Close();
             string xmlcontactinfo = getUserID(MyKey, username,password, Email);
             
             // getUserID prefixes the body with the status code and status description. For a
             // normal reply both render as "OK", so the prefix is "OKOK" and Substring(4) leaves
-            // only the XML. A failure string from getUserID is not XML, so LoadXml below throws.
-            // Nothing in this method catches it, so the exception leaves the constructor.
+            // only the XML. A failure string from getUserID is shown instead, and the window
+            // opens with the launch values alone.
+            if (!xmlcontactinfo.StartsWith("OK"))
+            {
+                MessageBox.Show(xmlcontactinfo);
+                return;
+            }
             xmlcontactinfo = xmlcontactinfo.Substring(4);
            XmlDocument doc = new XmlDocument();
 
@@ -952,6 +961,13 @@ namespace WindowsFormsApplication1
             XmlNodeList confirmed = doc.GetElementsByTagName("Confirmed");
             XmlNodeList Joined = doc.GetElementsByTagName("OptInTime");
 
+            // A reply without a contact means none matches the email; the window then shows
+            // the launch values alone.
+            if (statusNodes.Count == 0)
+            {
+                MessageBox.Show("Contact Email was not found.");
+                return;
+            }
             // Each tag is expected at least once. When the tag is missing, [0] returns null and
             // reading InnerText throws.
             lblJoined.Text = Joined[0].InnerText + "";
@@ -972,11 +988,10 @@ namespace WindowsFormsApplication1
            
             DataTable mytable3 = new DataTable();
             // The first "entry" row holds the contact's link, which is the base of every event URL
-            // built in getDetails. With no matching contact there is no entry table or row, and
-            // this indexing throws.
+            // built in getDetails. A reply without a contact has returned above.
             string myid = MyListData2[0]["id"] + "";
             // The rewritten link is passed as-is to getDetails, which appends "/events/<type>".
-            myid = myid.Replace("http", "https");
+            myid = myid.Replace("http:", "https:");
             // sends past.
 
             mytable.Clear();
@@ -985,8 +1000,8 @@ namespace WindowsFormsApplication1
 
             string response = getDetails(MyKey,username,password, myid, "sends"); //Get trancripts sent
             // Same four-character "OKOK" prefix as the contact lookup, here added by getDetails. A
-            // failure string makes LoadXml throw; this first parse is wrapped only to show the
-            // message. The later parses for opens, clicks and forwards have no such wrapper.
+            // failure string makes LoadXml throw; each parse is wrapped to show the message and
+            // leave that grid empty.
             response = response.Substring(4);
             XmlDocument doc2 = new XmlDocument();
             try
@@ -1019,7 +1034,14 @@ namespace WindowsFormsApplication1
             response = getDetails(MyKey,username,password, myid, "opens"); //Get opens
             response = response.Substring(4);
             doc2 = new XmlDocument();
-            doc2.LoadXml(response);
+            try
+            {
+                doc2.LoadXml(response);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
 
 
             thename = doc2.GetElementsByTagName("Name");
@@ -1043,7 +1065,14 @@ namespace WindowsFormsApplication1
             response = response.Substring(4);
 
             doc2 = new XmlDocument();
-            doc2.LoadXml(response);
+            try
+            {
+                doc2.LoadXml(response);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
 
 
             thename = doc2.GetElementsByTagName("Name");
@@ -1080,7 +1109,14 @@ namespace WindowsFormsApplication1
              xmlc = new StringReader(response);
 
             doc2 = new XmlDocument();
-            doc2.LoadXml(response);
+            try
+            {
+                doc2.LoadXml(response);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
 
 
             thename = doc2.GetElementsByTagName("Name");
@@ -1280,31 +1316,44 @@ namespace WindowsFormsApplication1
             string PWD = Convert.ToString(reg.GetValue("PWD"));
             string FieldID = Convert.ToString(reg.GetValue("FieldID"));
             string WebSite = Convert.ToString(reg.GetValue("WebSite"));
+            reg.Close();
 
             // The update sends the current label texts back as demographic fields. The segment
             // goes under the registry field ID, and fixed IDs are used for first name, last name
-            // and company. The status label goes back as the "state" extra.
+            // and company. The status label goes back as the "state" extra. Each value is escaped
+            // for XML.
             postData = "type=record&activity=update&input=" + HttpUtility.UrlEncode(
-                "<DATASET><SITE_ID>" + SiteID + "</SITE_ID>" +
-                "<MLID>" + MLID + "</MLID>" +
-                   "<DATA type=\"email\">" + email + "</DATA>" +
-                "<DATA type=\"demographic\" id=\"" + FieldID + "\">" + lblSegment.Text + "</DATA>" +
-                "<DATA type=\"demographic\" id=\"1\">" + FirstName + "</DATA>" +
-                 "<DATA type=\"demographic\" id=\"2\">" + LastName + "</DATA>" +
-                  "<DATA type=\"demographic\" id=\"14\">"+Company+"</DATA>" +
-                  "<DATA type=\"extra\" id=\"state\">" + lblStatus.Text + "</DATA>" +
-                "<DATA type=\"extra\" id=\"password\">" + PWD + "</DATA></DATASET>");
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://" + WebSite + "/API/mailing_list.html");
-            request.Method = "POST"; request.UserAgent = "IE6.0"; request.ContentType = "application/x-www-form-urlencoded"; request.ContentLength = postData.Length;
-            Stream streamOut = request.GetRequestStream(); streamOut.Write(Encoding.ASCII.GetBytes(postData), 0, postData.Length); streamOut.Close();
-            request.Timeout = 60000;
-            // The reply body is read but not checked. The confirmation message is shown whenever
-            // no exception occurs.
-            StreamReader sRead = new StreamReader(request.GetResponse().GetResponseStream());
-            responseBody = sRead.ReadToEnd();
-            // Any network failure before this point throws out of the click handler, because this
-            // method has no try.
-            MessageBox.Show("Contact Updated");
+                "<DATASET><SITE_ID>" + SecurityElement.Escape(SiteID) + "</SITE_ID>" +
+                "<MLID>" + SecurityElement.Escape(MLID) + "</MLID>" +
+                   "<DATA type=\"email\">" + SecurityElement.Escape(email) + "</DATA>" +
+                "<DATA type=\"demographic\" id=\"" + SecurityElement.Escape(FieldID) + "\">" + SecurityElement.Escape(lblSegment.Text) + "</DATA>" +
+                "<DATA type=\"demographic\" id=\"1\">" + SecurityElement.Escape(FirstName) + "</DATA>" +
+                 "<DATA type=\"demographic\" id=\"2\">" + SecurityElement.Escape(LastName) + "</DATA>" +
+                  "<DATA type=\"demographic\" id=\"14\">"+SecurityElement.Escape(Company)+"</DATA>" +
+                  "<DATA type=\"extra\" id=\"state\">" + SecurityElement.Escape(lblStatus.Text) + "</DATA>" +
+                "<DATA type=\"extra\" id=\"password\">" + SecurityElement.Escape(PWD) + "</DATA></DATASET>");
+            try
+            {
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://" + WebSite + "/API/mailing_list.html");
+                request.Method = "POST"; request.UserAgent = "IE6.0"; request.ContentType = "application/x-www-form-urlencoded"; request.ContentLength = postData.Length;
+                Stream streamOut = request.GetRequestStream(); streamOut.Write(Encoding.ASCII.GetBytes(postData), 0, postData.Length); streamOut.Close();
+                request.Timeout = 60000;
+                // The confirmation is shown only when the list service answers success; otherwise
+                // its reason, or the network failure, is shown.
+                StreamReader sRead = new StreamReader(request.GetResponse().GetResponseStream());
+                responseBody = sRead.ReadToEnd();
+                sRead.Close();
+                XmlDocument reply = new XmlDocument();
+                reply.LoadXml(responseBody);
+                if (reply.DocumentElement["TYPE"]?.InnerText == "success")
+                    MessageBox.Show("Contact Updated");
+                else
+                    MessageBox.Show("Contact not updated: " + reply.DocumentElement["DATA"]?.InnerText);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString());
+            }
 
         }
 

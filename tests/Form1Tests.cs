@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 namespace WindowsFormsApplication1.Tests
@@ -33,6 +35,54 @@ namespace WindowsFormsApplication1.Tests
                 .Select(e => string.Join(" | ", keys.Select(key => e[key]))).ToList();
         }
 
+        // Runs action while a timer closes each message box it shows; returns their texts.
+        static List<string> Answering(Action action)
+        {
+            var shown = new List<string>();
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(open => !(open is Form1)).ToList())
+                {
+                    shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                    box.Close();
+                }
+            };
+            closer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                closer.Stop();
+            }
+            return shown;
+        }
+
+        static void WithSetting(string name, string value, Action action)
+        {
+            RegistryKey reg = Registry.CurrentUser.CreateSubKey("SOFTWARE\\JalviLin\\");
+            object old = reg.GetValue(name);
+            reg.SetValue(name, value);
+            reg.Close();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                reg = Registry.CurrentUser.CreateSubKey("SOFTWARE\\JalviLin\\");
+                reg.SetValue(name, old);
+                reg.Close();
+            }
+        }
+
+        static void Update(Form1 form)
+        {
+            typeof(Form1).GetMethod("Update_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
         [Fact]
         public void WindowShowsTheLaunchContactAndItsHistory()
         {
@@ -54,30 +104,61 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void WindowOpensWithTheLaunchValuesWhenTheLookupFails()
+        {
+            string[] args = Environment.GetCommandLineArgs();
+            var labels = new[] { "lblFirstName", "lblLastName", "lblEmail", "lblCity", "lblState", "lblCompany", "lblPhone" };
+            Form1 form = null;
+
+            WithSetting("PWD", "wrong", () => Assert.Contains("(401) Unauthorized", Assert.Single(Answering(() => form = new Form1()))));
+            Assert.Equal(args.Skip(1).Take(7), labels.Select(name => Field<Label>(form, name).Text));
+            form.Dispose();
+
+            string data = File.ReadAllText(stub.DataFile);
+            File.WriteAllText(stub.DataFile, data.Replace(args[3], "someone.else@example.com"));
+            try
+            {
+                Assert.Equal(new[] { "Contact Email was not found." }, Answering(() => form = new Form1()));
+            }
+            finally
+            {
+                File.WriteAllText(stub.DataFile, data);
+            }
+            Assert.Equal(args.Skip(1).Take(7), labels.Select(name => Field<Label>(form, name).Text));
+            form.Dispose();
+        }
+
+        [Fact]
         public void UpdateStoresTheLabelsInTheListService()
         {
             string[] args = Environment.GetCommandLineArgs();
             var form = new Form1();
             Field<Label>(form, "lblFirstName").Text = "Annabel";
+            Field<Label>(form, "lblCompany").Text = "Lee & Sons";
             Field<Label>(form, "lblStatus").Text = "Unconfirmed";
             Field<TextBox>(form, "lblSegment").Text = "Wholesale";
-            var closer = new Timer { Interval = 100 };
-            closer.Tick += (sender, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(open => !(open is Form1)).ToList())
-                    box.Close();
-            };
-            closer.Start();
 
-            typeof(Form1).GetMethod("Update_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            Assert.Equal(new[] { "Contact Updated" }, Answering(() => Update(form)));
 
-            closer.Stop();
             form.Dispose();
             var contact = stub.Contact(args[3]);
             var demographics = (Dictionary<string, object>)contact["demographics"];
-            Assert.Equal(new object[] { "Annabel", args[2], args[6], "Wholesale" },
+            Assert.Equal(new object[] { "Annabel", args[2], "Lee & Sons", "Wholesale" },
                 new[] { "1", "2", "14", StubService.FieldID }.Select(id => demographics[id]));
             Assert.Equal("Unconfirmed", contact["status"]);
+        }
+
+        [Fact]
+        public void UpdateShowsWhyItFailed()
+        {
+            var form = new Form1();
+            Field<Label>(form, "lblFirstName").Text = "Nobody";
+
+            WithSetting("MLID", "999", () => Assert.Equal(new[] { "Contact not updated: wrong list" }, Answering(() => Update(form))));
+            WithSetting("WebSite", "localhost:1", () => Assert.DoesNotContain("Contact Updated", Assert.Single(Answering(() => Update(form)))));
+
+            form.Dispose();
+            Assert.NotEqual("Nobody", ((Dictionary<string, object>)stub.Contact(Environment.GetCommandLineArgs()[3])["demographics"])["1"]);
         }
 
         [Fact]
