@@ -45,7 +45,7 @@ namespace WindowsFormsApplication1
                 string State = arguments[5];
                 string Company = arguments[6];
                 string Phone = arguments[7];
-                 postData = "type=record&activity=query-stats&input=" + HttpUtility.UrlEncode("<DATASET><SITE_ID>SITE_ID_PLACEHOLDER_2</SITE_ID><MLID>MLID_PLACEHOLDER_2</MLID><DATA type=\"email\">" + email + "</DATA><DATA type=\"extra\" id=\"password\">PASSWORD_PLACEHOLDER</DATA></DATASET>");
+                 postData = "type=record&activity=query-stats&input=" + HttpUtility.UrlEncode("<DATASET><SITE_ID>SITE_ID_PLACEHOLDER_2</SITE_ID><MLID>MLID_PLACEHOLDER_2</MLID><DATA type=\"email\">" + SecurityElement.Escape(email) + "</DATA><DATA type=\"extra\" id=\"password\">PASSWORD_PLACEHOLDER</DATA></DATASET>");
 
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://www.elabs6.com/API/mailing_list.html");
                 // ContentLength counts characters. This equals the byte count because UrlEncode
