@@ -35,6 +35,12 @@ namespace WindowsFormsApplication1.Tests
                 .Select(e => string.Join(" | ", keys.Select(key => e[key]))).ToList();
         }
 
+        // The texts of the labels that show the seven launch values, in their order.
+        static IEnumerable<string> LaunchLabels(Form1 form)
+        {
+            return new[] { "lblFirstName", "lblLastName", "lblEmail", "lblCity", "lblState", "lblCompany", "lblPhone" }.Select(name => Field<Label>(form, name).Text);
+        }
+
         // Runs action while a timer closes each message box it shows; returns their texts.
         static List<string> Answering(Action action)
         {
@@ -90,8 +96,7 @@ namespace WindowsFormsApplication1.Tests
             var contact = stub.Contact(args[3]);
             var form = new Form1();
 
-            var labels = new[] { "lblFirstName", "lblLastName", "lblEmail", "lblCity", "lblState", "lblCompany", "lblPhone" };
-            Assert.Equal(args.Skip(1).Take(7), labels.Select(name => Field<Label>(form, name).Text));
+            Assert.Equal(args.Skip(1).Take(7), LaunchLabels(form));
             Assert.Equal(contact["status"], Field<Label>(form, "lblStatus").Text);
             Assert.Equal(contact["opt_in_time"], Field<Label>(form, "lblJoined").Text);
             Assert.Equal(contact["confirmed"], Field<Label>(form, "lblConfirmed").Text);
@@ -107,11 +112,10 @@ namespace WindowsFormsApplication1.Tests
         public void WindowOpensWithTheLaunchValuesWhenTheLookupFails()
         {
             string[] args = Environment.GetCommandLineArgs();
-            var labels = new[] { "lblFirstName", "lblLastName", "lblEmail", "lblCity", "lblState", "lblCompany", "lblPhone" };
             Form1 form = null;
 
             WithSetting("PWD", "wrong", () => Assert.Contains("(401) Unauthorized", Assert.Single(Answering(() => form = new Form1()))));
-            Assert.Equal(args.Skip(1).Take(7), labels.Select(name => Field<Label>(form, name).Text));
+            Assert.Equal(args.Skip(1).Take(7), LaunchLabels(form));
             form.Dispose();
 
             string data = File.ReadAllText(stub.DataFile);
@@ -124,7 +128,7 @@ namespace WindowsFormsApplication1.Tests
             {
                 File.WriteAllText(stub.DataFile, data);
             }
-            Assert.Equal(args.Skip(1).Take(7), labels.Select(name => Field<Label>(form, name).Text));
+            Assert.Equal(args.Skip(1).Take(7), LaunchLabels(form));
             form.Dispose();
         }
 
