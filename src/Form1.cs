@@ -959,7 +959,7 @@ namespace WindowsFormsApplication1
             doc.LoadXml(xmlcontactinfo);
             XmlNodeList statusNodes = doc.GetElementsByTagName("Status");
             XmlNodeList confirmed = doc.GetElementsByTagName("Confirmed");
-            XmlNodeList Joined = doc.GetElementsByTagName("OptInTime");
+            XmlNodeList joinedNodes = doc.GetElementsByTagName("OptInTime");
 
             // A reply without a contact means none matches the email; the window then shows
             // the launch values alone.
@@ -970,7 +970,7 @@ namespace WindowsFormsApplication1
             }
             // Each tag is expected at least once. When the tag is missing, [0] returns null and
             // reading InnerText throws.
-            lblJoined.Text = Joined[0].InnerText + "";
+            lblJoined.Text = joinedNodes[0].InnerText + "";
             lblStatus.Text = statusNodes[0].InnerText;
             lblConfirmed.Text = confirmed[0].InnerText;
            
@@ -1246,14 +1246,14 @@ namespace WindowsFormsApplication1
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                 HttpWebResponse myRsp = (HttpWebResponse)myRq.GetResponse();
                 StreamReader sr = new StreamReader(myRsp.GetResponseStream()); 
-                XmlDocument sr1 = new XmlDocument();
+                XmlDocument replyDoc = new XmlDocument();
 
                 // The body is parsed straight from the response stream, so the StreamReader opened
                 // above never reads anything. InnerXml re-serialises the document that was parsed.
-                sr1.Load(myRsp.GetResponseStream());
+                replyDoc.Load(myRsp.GetResponseStream());
                 // Same "status + description + body" shape as getUserID, so callers strip four
                 // characters.
-                string sXML = myRsp.StatusCode + myRsp.StatusDescription + sr1.InnerXml;
+                string sXML = myRsp.StatusCode + myRsp.StatusDescription + replyDoc.InnerXml;
 
                 sr.Close();
                 myRsp.Close();
